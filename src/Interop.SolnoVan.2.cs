@@ -1585,6 +1585,331 @@ namespace SolnoVan
 		[MarshalAs(UnmanagedType.Struct), In, Out] ref System.Object NewValue, 
 		[In, Out] ref System.Boolean DataChanged);
 
+	/// <summary>
+	/// _DSolnoVanEvents_DblClickEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_DblClickEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_DblClickEventHandler();
+
+	/// <summary>
+	/// _DSolnoVanEvents_DropDownEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_DropDownEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_DropDownEventHandler();
+
+	/// <summary>
+	/// _DSolnoVanEvents_EllipsesClickEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_EllipsesClickEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_EllipsesClickEventHandler();
+
+	/// <summary>
+	/// _DSolnoVanEvents_ErrorEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_ErrorEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_ErrorEventHandler([In] System.Int16 Number, [MarshalAs(UnmanagedType.BStr), In, Out] ref System.String Description, [In] System.Int32 Scode, [MarshalAs(UnmanagedType.BStr), In] System.String Source, [MarshalAs(UnmanagedType.BStr), In] System.String HelpFile, [In] System.Int32 HelpContext, [In, Out] ref System.Boolean CancelDisplay);
+
+	/// <summary>
+	/// _DSolnoVanEvents_FormatCalCaptionEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_FormatCalCaptionEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_FormatCalCaptionEventHandler(
+		[In] System.DateTime DateValue, 
+		[MarshalAs(UnmanagedType.BStr), In, Out] ref System.String Text);
+
+	/// <summary>
+	/// _DSolnoVanEvents_InvalidCharEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_InvalidCharEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_InvalidCharEventHandler(
+		[MarshalAs(UnmanagedType.BStr), In] System.String Char, 
+		[In] System.Int16 Position);
+
+	/// <summary>
+	/// _DSolnoVanEvents_KeyDownEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_KeyDownEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_KeyDownEventHandler([In, Out] ref System.Int16 KeyCode, [In] System.Int16 Shift);
+
+	/// <summary>
+	/// _DSolnoVanEvents_KeyPressEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_KeyPressEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_KeyPressEventHandler([In, Out] ref System.Int16 KeyAscii);
+
+	/// <summary>
+	/// _DSolnoVanEvents_KeyUpEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_KeyUpEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_KeyUpEventHandler([In, Out] ref System.Int16 KeyCode, [In] System.Int16 Shift);
+
+	/// <summary>
+	/// _DSolnoVanEvents_MouseDownEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_MouseDownEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_MouseDownEventHandler(
+		[In] System.Int16 Button, 
+		[In] System.Int16 Shift, 
+		[In, ComAliasName("StdType.OLE_XPOS_PIXELS")] System.Int32 x, 
+		[In, ComAliasName("StdType.OLE_YPOS_PIXELS")] System.Int32 y);
+
+	/// <summary>
+	/// _DSolnoVanEvents_MouseMoveEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_MouseMoveEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_MouseMoveEventHandler(
+		[In] System.Int16 Button, 
+		[In] System.Int16 Shift, 
+		[In, ComAliasName("StdType.OLE_XPOS_PIXELS")] System.Int32 x, 
+		[In, ComAliasName("StdType.OLE_YPOS_PIXELS")] System.Int32 y);
+
+	/// <summary>
+	/// _DSolnoVanEvents_MouseUpEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_MouseUpEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_MouseUpEventHandler(
+		[In] System.Int16 Button, 
+		[In] System.Int16 Shift, 
+		[In, ComAliasName("StdType.OLE_XPOS_PIXELS")] System.Int32 x, 
+		[In, ComAliasName("StdType.OLE_YPOS_PIXELS")] System.Int32 y);
+
+	/// <summary>
+	/// _DSolnoVanEvents_OnValidateEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_OnValidateEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_OnValidateEventHandler([MarshalAs(UnmanagedType.BStr), In] System.String Text, [In, Out] ref System.Int16 Valid);
+
+	/// <summary>
+	/// _DSolnoVanEvents_SpinClickEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_SpinClickEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_SpinClickEventHandler([In] System.Int16 Direction);
+
+	/// <summary>
+	/// _DSolnoVanEvents_StatusBarUpdateEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_StatusBarUpdateEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_StatusBarUpdateEventHandler(
+		[In] System.Boolean Restore, 
+		[MarshalAs(UnmanagedType.BStr), In, Out] ref System.String DisplayText, 
+		[In, Out] ref System.Boolean Cancel);
+
+	/// <summary>
+	/// _DSolnoVanEvents_ToolTipBeginEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_ToolTipBeginEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_ToolTipBeginEventHandler([In, Out] ref System.Boolean Cancel);
+
+	/// <summary>
+	/// _DSolnoVanEvents_ToolTipEndEventHandler
+	/// </summary>
+	//
+	//	Event delegate:_DSolnoVanEvents_ToolTipEndEventHandler
+	//
+	[ComVisible(false)]
+	public delegate void _DSolnoVanEvents_ToolTipEndEventHandler();
+
+
+	/// <summary>
+	/// _DSolnoVanEvents_Event
+	/// </summary>
+	//
+	// Event interface: _DSolnoVanEvents_Event
+	//
+	[ComVisible(false)]
+	public interface _DSolnoVanEvents_Event
+	{
+		/// <summary>
+		/// Click
+		/// </summary>
+		event _DSolnoVanEvents_ClickEventHandler Click;
+
+		/// <summary>
+		/// DblClick
+		/// </summary>
+		event _DSolnoVanEvents_DblClickEventHandler DblClick;
+
+		/// <summary>
+		/// Error
+		/// </summary>
+		event _DSolnoVanEvents_ErrorEventHandler Error;
+
+		/// <summary>
+		/// KeyDown
+		/// </summary>
+		event _DSolnoVanEvents_KeyDownEventHandler KeyDown;
+
+		/// <summary>
+		/// KeyPress
+		/// </summary>
+		event _DSolnoVanEvents_KeyPressEventHandler KeyPress;
+
+		/// <summary>
+		/// KeyUp
+		/// </summary>
+		event _DSolnoVanEvents_KeyUpEventHandler KeyUp;
+
+		/// <summary>
+		/// MouseDown
+		/// </summary>
+		event _DSolnoVanEvents_MouseDownEventHandler MouseDown;
+
+		/// <summary>
+		/// MouseMove
+		/// </summary>
+		event _DSolnoVanEvents_MouseMoveEventHandler MouseMove;
+
+		/// <summary>
+		/// MouseUp
+		/// </summary>
+		event _DSolnoVanEvents_MouseUpEventHandler MouseUp;
+
+		/// <summary>
+		/// ToolTipEnd
+		/// </summary>
+		event _DSolnoVanEvents_ToolTipEndEventHandler ToolTipEnd;
+
+		/// <summary>
+		/// ToolTipBegin
+		/// </summary>
+		event _DSolnoVanEvents_ToolTipBeginEventHandler ToolTipBegin;
+
+		/// <summary>
+		/// EllipsesClick
+		/// </summary>
+		event _DSolnoVanEvents_EllipsesClickEventHandler EllipsesClick;
+
+		/// <summary>
+		/// AfterUpdate
+		/// </summary>
+		event _DSolnoVanEvents_AfterUpdateEventHandler AfterUpdate;
+
+		/// <summary>
+		/// BeforeLostFocus
+		/// </summary>
+		event _DSolnoVanEvents_BeforeLostFocusEventHandler BeforeLostFocus;
+
+		/// <summary>
+		/// Change
+		/// </summary>
+		event _DSolnoVanEvents_ChangeEventHandler Change;
+
+		/// <summary>
+		/// StatusBarUpdate
+		/// </summary>
+		event _DSolnoVanEvents_StatusBarUpdateEventHandler StatusBarUpdate;
+
+		/// <summary>
+		/// InvalidChar
+		/// </summary>
+		event _DSolnoVanEvents_InvalidCharEventHandler InvalidChar;
+
+		/// <summary>
+		/// DataRead
+		/// </summary>
+		event _DSolnoVanEvents_DataReadEventHandler DataRead;
+
+		/// <summary>
+		/// BeforeUpdate
+		/// </summary>
+		event _DSolnoVanEvents_BeforeUpdateEventHandler BeforeUpdate;
+
+		/// <summary>
+		/// DataError
+		/// </summary>
+		event _DSolnoVanEvents_DataErrorEventHandler DataError;
+
+		/// <summary>
+		/// SpinClick
+		/// </summary>
+		event _DSolnoVanEvents_SpinClickEventHandler SpinClick;
+
+		/// <summary>
+		/// CalClick
+		/// </summary>
+		event _DSolnoVanEvents_CalClickEventHandler CalClick;
+
+		/// <summary>
+		/// DropDown
+		/// </summary>
+		event _DSolnoVanEvents_DropDownEventHandler DropDown;
+
+		/// <summary>
+		/// CloseUp
+		/// </summary>
+		event _DSolnoVanEvents_CloseUpEventHandler CloseUp;
+
+		/// <summary>
+		/// OnValidate
+		/// </summary>
+		event _DSolnoVanEvents_OnValidateEventHandler OnValidate;
+
+		/// <summary>
+		/// FormatCalCaption
+		/// </summary>
+		event _DSolnoVanEvents_FormatCalCaptionEventHandler FormatCalCaption;
+	} // Interface _DSolnoVanEvents_Event
+
+	/// <summary>
+	/// SolnoVan
+	/// </summary>
+	//
+	// CoClass interface: SolnoVan
+	//
+	[ComImport]
+	[Guid("AB3877A9-B7B2-11CF-9097-444553540000")]
+	[CoClass(typeof(SolnoVanClass))]
+	public interface SolnoVan : _DSolnoVan, _DSolnoVanEvents_Event
+	{
+	} // Interface SolnoVan
 
 	//
 	// CoClass: SolnoVanClass
@@ -1676,6 +2001,136 @@ namespace SolnoVan
 		[DispId(-552)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		public virtual extern void AboutBox();
+
+		/// <summary>
+		/// Click
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_ClickEventHandler Click;
+
+		/// <summary>
+		/// DblClick
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_DblClickEventHandler DblClick;
+
+		/// <summary>
+		/// Error
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_ErrorEventHandler Error;
+
+		/// <summary>
+		/// KeyDown
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_KeyDownEventHandler KeyDown;
+
+		/// <summary>
+		/// KeyPress
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_KeyPressEventHandler KeyPress;
+
+		/// <summary>
+		/// KeyUp
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_KeyUpEventHandler KeyUp;
+
+		/// <summary>
+		/// MouseDown
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_MouseDownEventHandler MouseDown;
+
+		/// <summary>
+		/// MouseMove
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_MouseMoveEventHandler MouseMove;
+
+		/// <summary>
+		/// MouseUp
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_MouseUpEventHandler MouseUp;
+
+		/// <summary>
+		/// ToolTipEnd
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_ToolTipEndEventHandler ToolTipEnd;
+
+		/// <summary>
+		/// ToolTipBegin
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_ToolTipBeginEventHandler ToolTipBegin;
+
+		/// <summary>
+		/// EllipsesClick
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_EllipsesClickEventHandler EllipsesClick;
+
+		/// <summary>
+		/// AfterUpdate
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_AfterUpdateEventHandler AfterUpdate;
+
+		/// <summary>
+		/// BeforeLostFocus
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_BeforeLostFocusEventHandler BeforeLostFocus;
+
+		/// <summary>
+		/// Change
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_ChangeEventHandler Change;
+
+		/// <summary>
+		/// StatusBarUpdate
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_StatusBarUpdateEventHandler StatusBarUpdate;
+
+		/// <summary>
+		/// InvalidChar
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_InvalidCharEventHandler InvalidChar;
+
+		/// <summary>
+		/// DataRead
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_DataReadEventHandler DataRead;
+
+		/// <summary>
+		/// BeforeUpdate
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_BeforeUpdateEventHandler BeforeUpdate;
+
+		/// <summary>
+		/// DataError
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_DataErrorEventHandler DataError;
+
+		/// <summary>
+		/// SpinClick
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_SpinClickEventHandler SpinClick;
+
+		/// <summary>
+		/// CalClick
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_CalClickEventHandler CalClick;
+
+		/// <summary>
+		/// DropDown
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_DropDownEventHandler DropDown;
+
+		/// <summary>
+		/// CloseUp
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_CloseUpEventHandler CloseUp;
+
+		/// <summary>
+		/// OnValidate
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_OnValidateEventHandler OnValidate;
+
+		/// <summary>
+		/// FormatCalCaption
+		/// </summary>
+		public virtual extern event _DSolnoVanEvents_FormatCalCaptionEventHandler FormatCalCaption;
 	} // Class SolnoVanClass
 
 
