@@ -1764,6 +1764,7 @@ namespace SolnoVan
 	//
 	// Event interface: _DSolnoVanEvents_Event
 	//
+	[ComEventInterface(typeof(_DSolnoVanEvents), typeof(_DSolnoVanEvents_EventProvider))]
 	[ComVisible(false)]
 	public interface _DSolnoVanEvents_Event
 	{
