@@ -70,9 +70,7 @@ namespace SolnoVan {
     /// </summary>
     public ErrorTypeConstants Validate() {
       short valid = -1;
-      foreach (var sink in Sinks) {
-        sink.OnValidate(Text, ref valid);
-      }
+      Raise(s => s.OnValidate(Text, ref valid));
       return (valid != 0) ? ErrorTypeConstants.ET0 : ErrorTypeConstants.ET11;
     }
 
