@@ -70,23 +70,23 @@ namespace SolnoVan {
     public int m_dwCookie;
 
     /// <summary>
-    /// Caption is passed by reference, so any value the handler assigns goes back to the component.
-    /// With no handler, Caption is left as the component sent it.
+    /// Text is passed by reference, so any value the handler assigns goes back to the component.
+    /// With no handler, Text is left as the component sent it.
     /// </summary>
-    public void FormatCalCaption(System.DateTime Date, ref string Caption) {
+    public void FormatCalCaption(System.DateTime DateValue, ref string Text) {
       if ((m_FormatCalCaptionDelegate != null)) {
-        m_FormatCalCaptionDelegate(Date, ref Caption);
+        m_FormatCalCaptionDelegate(DateValue, ref Text);
         return;
       }
     }
 
     /// <summary>
-    /// Result is passed by reference, so the handler's value goes back to the component. With no
-    /// handler, Result is left as the component sent it.
+    /// Valid is passed by reference, so the handler's value goes back to the component. With no
+    /// handler, Valid is left as the component sent it.
     /// </summary>
-    public void OnValidate(string Text, ref short Result) {
+    public void OnValidate(string Text, ref short Valid) {
       if ((m_OnValidateDelegate != null)) {
-        m_OnValidateDelegate(Text, ref Result);
+        m_OnValidateDelegate(Text, ref Valid);
         return;
       }
     }
@@ -112,56 +112,56 @@ namespace SolnoVan {
       }
     }
 
-    public void SpinClick(short direction) {
+    public void SpinClick(short Direction) {
       if ((m_SpinClickDelegate != null)) {
-        m_SpinClickDelegate(direction);
+        m_SpinClickDelegate(Direction);
         return;
       }
     }
 
-    public void DataError(short Status, string ErrorMessage) {
+    public void DataError(short ErrorType, string ErrorText) {
       if ((m_DataErrorDelegate != null)) {
-        m_DataErrorDelegate(Status, ErrorMessage);
+        m_DataErrorDelegate(ErrorType, ErrorText);
         return;
       }
     }
 
     /// <summary>
-    /// Data and Cancel are both passed by reference. Whatever the handler writes to them goes back
+    /// NewValue and Cancel are both passed by reference. Whatever the handler writes to them goes back
     /// to the component. With no handler, both are left unchanged.
     /// </summary>
-    public void BeforeUpdate(ref object Data, ref bool Cancel) {
+    public void BeforeUpdate(ref object NewValue, ref bool Cancel) {
       if ((m_BeforeUpdateDelegate != null)) {
-        m_BeforeUpdateDelegate(ref Data, ref Cancel);
+        m_BeforeUpdateDelegate(ref NewValue, ref Cancel);
         return;
       }
     }
 
     /// <summary>
-    /// This method follows the same rule as BeforeUpdate. Data and Cancel are passed by reference
+    /// This method follows the same rule as BeforeUpdate. NewValue and DataChanged are passed by reference
     /// and are left unchanged when no handler is set.
     /// </summary>
-    public void DataRead(ref object Data, ref bool Cancel) {
+    public void DataRead(ref object NewValue, ref bool DataChanged) {
       if ((m_DataReadDelegate != null)) {
-        m_DataReadDelegate(ref Data, ref Cancel);
+        m_DataReadDelegate(ref NewValue, ref DataChanged);
         return;
       }
     }
 
-    public void InvalidChar(string Key, short Pos) {
+    public void InvalidChar(string Char, short Position) {
       if ((m_InvalidCharDelegate != null)) {
-        m_InvalidCharDelegate(Key, Pos);
+        m_InvalidCharDelegate(Char, Position);
         return;
       }
     }
 
     /// <summary>
-    /// Format and Show are passed by reference and go back to the component. Updating is passed in
+    /// DisplayText and Cancel are passed by reference and go back to the component. Restore is passed in
     /// only.
     /// </summary>
-    public void StatusBarUpdate(bool Updating, ref string Format, ref bool Show) {
+    public void StatusBarUpdate(bool Restore, ref string DisplayText, ref bool Cancel) {
       if ((m_StatusBarUpdateDelegate != null)) {
-        m_StatusBarUpdateDelegate(Updating, ref Format, ref Show);
+        m_StatusBarUpdateDelegate(Restore, ref DisplayText, ref Cancel);
         return;
       }
     }
