@@ -29,7 +29,7 @@ namespace SolnoVanExample {
         }
       };
 
-      control.DoSpinClick(DirectionConstants.SD1);
+      control.DoSpinClick(DirectionConstants.Up);
       control.DoEllipsesClick();
       control.Paste();
       control.Undo();
@@ -48,7 +48,7 @@ namespace SolnoVanExample {
       Console.WriteLine($"KeyPress 'a' came back as '{(char)key}'");
 
       control.SpinClick -= onSpin;
-      control.DoSpinClick(DirectionConstants.SD0);
+      control.DoSpinClick(DirectionConstants.Down);
       Console.WriteLine($"SpinClick handler removed; it ran {spins} time(s) in all");
     }
   }

@@ -666,16 +666,16 @@ namespace SolnoVan
 	public enum DirectionConstants
 	{
 		/// <summary>
-		/// SD0 is 0 and SD1 is 1. DoSpinClick and DoMonthClick both take this enum.
+		/// Down is 0 and Up is 1. DoSpinClick and DoMonthClick both take this enum.
 		/// </summary>
-		SD0,
+		Down,
 		/// <summary>
-		/// SD1 is 1. In Constants_SpinDirection, 1 is gtSpinDirectionUp and 0 is
+		/// Up is 1. In Constants_SpinDirection, 1 is gtSpinDirectionUp and 0 is
 		/// gtSpinDirectionDown, so the Int16 class lists Up first even though Up has the higher
 		/// number. In Constants_MonthDirection, 1 is gtMonthDirectionNext. Compare by number, not
 		/// by declaration order.
 		/// </summary>
-		SD1
+		Up
 	}
 
 	// Enum
@@ -716,27 +716,27 @@ namespace SolnoVan
 	public enum ErrorTypeConstants
 	{
 		/// <summary>
-		/// ET0 through ET11 take the values 0 to 11. Validate returns this enum, and the Int16
+		/// NoError through UserError take the values 0 to 11. Validate returns this enum, and the Int16
 		/// class Constants_ErrType defines named constants for the same twelve numbers, 0 to 11.
 		/// Compare a Validate result with those constants by casting to a number, for example
 		/// (short)result == Constants_ErrType.gtErrTypeNoError.
 		/// </summary>
-		ET0,
-		ET1,
-		ET2,
-		ET3,
-		ET4,
-		ET5,
-		ET6,
-		ET7,
-		ET8,
-		ET9,
-		ET10,
+		NoError,
+		NullNotAllowed,
+		DataReadError,
+		CharRequired,
+		BadType,
+		InvalidRange,
+		NotWeekday,
+		NotWeekend,
+		NotNegative,
+		NotPositive,
+		NotNonZero,
 		/// <summary>
-		/// ET11 is 11, the largest value. The DataError event passes its ErrorType as a plain Int16
+		/// UserError is 11, the largest value. The DataError event passes its ErrorType as a plain Int16
 		/// rather than as this enum, so a handler sees raw numbers in this same 0 to 11 range.
 		/// </summary>
-		ET11
+		UserError
 	}
 
 	// Enum
@@ -896,20 +896,20 @@ namespace SolnoVan
 	public enum SpinIncrementConstants
 	{
 		/// <summary>
-		/// Inc0 through Inc6 take the values 0 to 6, the same numbers as Constants_SpinIncrement.
+		/// Day through Hour take the values 0 to 6, the same numbers as Constants_SpinIncrement.
 		/// That class names 4 second, 5 minute and 6 hour, so the time units run from smallest to
 		/// largest after the date units, not in the reverse order.
 		/// </summary>
-		Inc0,
-		Inc1,
-		Inc2,
-		Inc3,
-		Inc4,
-		Inc5,
+		Day,
+		Week,
+		Month,
+		Year,
+		Second,
+		Minute,
 		/// <summary>
-		/// Inc6 is 6, the same number as gtSpinIncrementHour.
+		/// Hour is 6, the same number as gtSpinIncrementHour.
 		/// </summary>
-		Inc6
+		Hour
 	}
 
 	// Enum

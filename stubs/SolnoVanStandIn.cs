@@ -66,12 +66,12 @@ namespace SolnoVan {
     public void AboutBox() { Calls.Add("AboutBox"); }
 
     /// <summary>
-    /// Raises OnValidate with Valid at -1: ET0 when the handlers leave it non-zero, else ET11.
+    /// Raises OnValidate with Valid at -1: NoError when the handlers leave it non-zero, else UserError.
     /// </summary>
     public ErrorTypeConstants Validate() {
       short valid = -1;
       Raise(s => s.OnValidate(Text, ref valid));
-      return (valid != 0) ? ErrorTypeConstants.ET0 : ErrorTypeConstants.ET11;
+      return (valid != 0) ? ErrorTypeConstants.NoError : ErrorTypeConstants.UserError;
     }
 
     public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP) {

@@ -20,10 +20,10 @@ namespace SolnoVan.Tests {
         Valid = 0;
       };
 
-      control.DoSpinClick(DirectionConstants.SD1);
+      control.DoSpinClick(DirectionConstants.Up);
 
       Assert.Equal(Constants_SpinDirection.gtSpinDirectionUp, direction);
-      Assert.Equal(ErrorTypeConstants.ET11, control.Validate());
+      Assert.Equal(ErrorTypeConstants.UserError, control.Validate());
       Assert.Equal("31/02", validated);
     }
 
