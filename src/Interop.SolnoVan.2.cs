@@ -170,11 +170,11 @@ namespace SolnoVan
 		/// <summary>
 		/// gtAlignmentLeft
 		/// </summary>
-		public const System.Int16 gtAlignmentLeft = (System.Int16) (0);
+		public const System.Int16 gtAlignmentLeft = 0;
 		/// <summary>
 		/// gtAlignmentRight
 		/// </summary>
-		public const System.Int16 gtAlignmentRight = (System.Int16) (1);
+		public const System.Int16 gtAlignmentRight = 1;
 	} // Class Constants_Alignment
 
 	/// <summary>
@@ -189,11 +189,11 @@ namespace SolnoVan
 		/// <summary>
 		/// gtAppearanceFlat
 		/// </summary>
-		public const System.Int16 gtAppearanceFlat = (System.Int16) (0);
+		public const System.Int16 gtAppearanceFlat = 0;
 		/// <summary>
 		/// gtAppearance3D
 		/// </summary>
-		public const System.Int16 gtAppearance3D = (System.Int16) (1);
+		public const System.Int16 gtAppearance3D = 1;
 	} // Class Constants_Appearance
 
 	/// <summary>
@@ -208,11 +208,11 @@ namespace SolnoVan
 		/// <summary>
 		/// gtTextBorderStyleNone
 		/// </summary>
-		public const System.Int16 gtTextBorderStyleNone = (System.Int16) (0);
+		public const System.Int16 gtTextBorderStyleNone = 0;
 		/// <summary>
 		/// gtTextBorderStyleSingle
 		/// </summary>
-		public const System.Int16 gtTextBorderStyleSingle = (System.Int16) (1);
+		public const System.Int16 gtTextBorderStyleSingle = 1;
 	} // Class Constants_BorderStyle
 
 	/// <summary>
@@ -227,15 +227,15 @@ namespace SolnoVan
 		/// <summary>
 		/// gtCalCaptionAlignmentLeft
 		/// </summary>
-		public const System.Int16 gtCalCaptionAlignmentLeft = (System.Int16) (0);
+		public const System.Int16 gtCalCaptionAlignmentLeft = 0;
 		/// <summary>
 		/// gtCalCaptionAlignmentCentered
 		/// </summary>
-		public const System.Int16 gtCalCaptionAlignmentCentered = (System.Int16) (1);
+		public const System.Int16 gtCalCaptionAlignmentCentered = 1;
 		/// <summary>
 		/// gtCalCaptionAlignmentRight
 		/// </summary>
-		public const System.Int16 gtCalCaptionAlignmentRight = (System.Int16) (2);
+		public const System.Int16 gtCalCaptionAlignmentRight = 2;
 	} // Class Constants_CalCaptionAlignment
 
 	/// <summary>
@@ -250,39 +250,39 @@ namespace SolnoVan
 		/// <summary>
 		/// gtCalDayAlignmentLeftTop
 		/// </summary>
-		public const System.Int16 gtCalDayAlignmentLeftTop = (System.Int16) (0);
+		public const System.Int16 gtCalDayAlignmentLeftTop = 0;
 		/// <summary>
 		/// gtCalDayAlignmentLeftMiddle
 		/// </summary>
-		public const System.Int16 gtCalDayAlignmentLeftMiddle = (System.Int16) (1);
+		public const System.Int16 gtCalDayAlignmentLeftMiddle = 1;
 		/// <summary>
 		/// gtCalDayAlignmentLeftBottom
 		/// </summary>
-		public const System.Int16 gtCalDayAlignmentLeftBottom = (System.Int16) (2);
+		public const System.Int16 gtCalDayAlignmentLeftBottom = 2;
 		/// <summary>
 		/// gtCalDayAlignmentRightTop
 		/// </summary>
-		public const System.Int16 gtCalDayAlignmentRightTop = (System.Int16) (3);
+		public const System.Int16 gtCalDayAlignmentRightTop = 3;
 		/// <summary>
 		/// gtCalDayAlignmentRightMiddle
 		/// </summary>
-		public const System.Int16 gtCalDayAlignmentRightMiddle = (System.Int16) (4);
+		public const System.Int16 gtCalDayAlignmentRightMiddle = 4;
 		/// <summary>
 		/// gtCalDayAlignmentRightBottom
 		/// </summary>
-		public const System.Int16 gtCalDayAlignmentRightBottom = (System.Int16) (5);
+		public const System.Int16 gtCalDayAlignmentRightBottom = 5;
 		/// <summary>
 		/// gtCalDayAlignmentCenterTop
 		/// </summary>
-		public const System.Int16 gtCalDayAlignmentCenterTop = (System.Int16) (6);
+		public const System.Int16 gtCalDayAlignmentCenterTop = 6;
 		/// <summary>
 		/// gtCalDayAlignmentCenterMiddle
 		/// </summary>
-		public const System.Int16 gtCalDayAlignmentCenterMiddle = (System.Int16) (7);
+		public const System.Int16 gtCalDayAlignmentCenterMiddle = 7;
 		/// <summary>
 		/// gtCalDayAlignmentCenterBottom
 		/// </summary>
-		public const System.Int16 gtCalDayAlignmentCenterBottom = (System.Int16) (8);
+		public const System.Int16 gtCalDayAlignmentCenterBottom = 8;
 	} // Class Constants_CalDayAlignment
 
 	/// <summary>
@@ -297,31 +297,31 @@ namespace SolnoVan
 		/// <summary>
 		/// gtCaretStyleDefault
 		/// </summary>
-		public const System.Int16 gtCaretStyleDefault = (System.Int16) (0);
+		public const System.Int16 gtCaretStyleDefault = 0;
 		/// <summary>
 		/// gtCaretStyleSolid
 		/// </summary>
-		public const System.Int16 gtCaretStyleSolid = (System.Int16) (1);
+		public const System.Int16 gtCaretStyleSolid = 1;
 		/// <summary>
 		/// gtCaretStyleGray
 		/// </summary>
-		public const System.Int16 gtCaretStyleGray = (System.Int16) (2);
+		public const System.Int16 gtCaretStyleGray = 2;
 		/// <summary>
 		/// gtCaretStyleTriangle
 		/// </summary>
-		public const System.Int16 gtCaretStyleTriangle = (System.Int16) (3);
+		public const System.Int16 gtCaretStyleTriangle = 3;
 		/// <summary>
 		/// gtCaretStyleUnderline
 		/// </summary>
-		public const System.Int16 gtCaretStyleUnderline = (System.Int16) (4);
+		public const System.Int16 gtCaretStyleUnderline = 4;
 		/// <summary>
 		/// gtCaretStyleDotted
 		/// </summary>
-		public const System.Int16 gtCaretStyleDotted = (System.Int16) (5);
+		public const System.Int16 gtCaretStyleDotted = 5;
 		/// <summary>
 		/// gtCaretStyleCustom
 		/// </summary>
-		public const System.Int16 gtCaretStyleCustom = (System.Int16) (6);
+		public const System.Int16 gtCaretStyleCustom = 6;
 	} // Class Constants_CaretStyle
 
 	/// <summary>
@@ -336,7 +336,7 @@ namespace SolnoVan
 		/// <summary>
 		/// gtIgnoreColorProperty
 		/// </summary>
-		public const System.Int32 gtIgnoreColorProperty = (System.Int32) (16777217);
+		public const System.Int32 gtIgnoreColorProperty = 16777217;
 	} // Class Constants_Colors
 
 	/// <summary>
@@ -351,19 +351,19 @@ namespace SolnoVan
 		/// <summary>
 		/// gtDisplayAlignmentLeft
 		/// </summary>
-		public const System.Int16 gtDisplayAlignmentLeft = (System.Int16) (0);
+		public const System.Int16 gtDisplayAlignmentLeft = 0;
 		/// <summary>
 		/// gtDisplayAlignmentCentered
 		/// </summary>
-		public const System.Int16 gtDisplayAlignmentCentered = (System.Int16) (1);
+		public const System.Int16 gtDisplayAlignmentCentered = 1;
 		/// <summary>
 		/// gtDisplayAlignmentRight
 		/// </summary>
-		public const System.Int16 gtDisplayAlignmentRight = (System.Int16) (2);
+		public const System.Int16 gtDisplayAlignmentRight = 2;
 		/// <summary>
 		/// gtDisplayAlignmentSameAs
 		/// </summary>
-		public const System.Int16 gtDisplayAlignmentSameAs = (System.Int16) (3);
+		public const System.Int16 gtDisplayAlignmentSameAs = 3;
 	} // Class Constants_DisplayAlignment
 
 	/// <summary>
@@ -378,51 +378,51 @@ namespace SolnoVan
 		/// <summary>
 		/// gtErrTypeNoError
 		/// </summary>
-		public const System.Int16 gtErrTypeNoError = (System.Int16) (0);
+		public const System.Int16 gtErrTypeNoError = 0;
 		/// <summary>
 		/// gtErrTypeNullNotAllowed
 		/// </summary>
-		public const System.Int16 gtErrTypeNullNotAllowed = (System.Int16) (1);
+		public const System.Int16 gtErrTypeNullNotAllowed = 1;
 		/// <summary>
 		/// gtErrTypeDataReadError
 		/// </summary>
-		public const System.Int16 gtErrTypeDataReadError = (System.Int16) (2);
+		public const System.Int16 gtErrTypeDataReadError = 2;
 		/// <summary>
 		/// gtErrTypeCharRequired
 		/// </summary>
-		public const System.Int16 gtErrTypeCharRequired = (System.Int16) (3);
+		public const System.Int16 gtErrTypeCharRequired = 3;
 		/// <summary>
 		/// gtErrTypeBadType
 		/// </summary>
-		public const System.Int16 gtErrTypeBadType = (System.Int16) (4);
+		public const System.Int16 gtErrTypeBadType = 4;
 		/// <summary>
 		/// gtErrTypeInvalidRange
 		/// </summary>
-		public const System.Int16 gtErrTypeInvalidRange = (System.Int16) (5);
+		public const System.Int16 gtErrTypeInvalidRange = 5;
 		/// <summary>
 		/// gtErrTypeNotWeekday
 		/// </summary>
-		public const System.Int16 gtErrTypeNotWeekday = (System.Int16) (6);
+		public const System.Int16 gtErrTypeNotWeekday = 6;
 		/// <summary>
 		/// gtErrTypeNotWeekend
 		/// </summary>
-		public const System.Int16 gtErrTypeNotWeekend = (System.Int16) (7);
+		public const System.Int16 gtErrTypeNotWeekend = 7;
 		/// <summary>
 		/// gtErrTypeNotNegative
 		/// </summary>
-		public const System.Int16 gtErrTypeNotNegative = (System.Int16) (8);
+		public const System.Int16 gtErrTypeNotNegative = 8;
 		/// <summary>
 		/// gtErrTypeNotPositive
 		/// </summary>
-		public const System.Int16 gtErrTypeNotPositive = (System.Int16) (9);
+		public const System.Int16 gtErrTypeNotPositive = 9;
 		/// <summary>
 		/// gtErrTypeNotNonZero
 		/// </summary>
-		public const System.Int16 gtErrTypeNotNonZero = (System.Int16) (10);
+		public const System.Int16 gtErrTypeNotNonZero = 10;
 		/// <summary>
 		/// gtErrTypeUserError
 		/// </summary>
-		public const System.Int16 gtErrTypeUserError = (System.Int16) (11);
+		public const System.Int16 gtErrTypeUserError = 11;
 	} // Class Constants_ErrType
 
 	/// <summary>
@@ -437,15 +437,15 @@ namespace SolnoVan
 		/// <summary>
 		/// gtMask24HourTimeSystemDefault
 		/// </summary>
-		public const System.Int16 gtMask24HourTimeSystemDefault = (System.Int16) (0);
+		public const System.Int16 gtMask24HourTimeSystemDefault = 0;
 		/// <summary>
 		/// gtMask24HourTime12Hour
 		/// </summary>
-		public const System.Int16 gtMask24HourTime12Hour = (System.Int16) (1);
+		public const System.Int16 gtMask24HourTime12Hour = 1;
 		/// <summary>
 		/// gtMask24HourTime24Hour
 		/// </summary>
-		public const System.Int16 gtMask24HourTime24Hour = (System.Int16) (2);
+		public const System.Int16 gtMask24HourTime24Hour = 2;
 	} // Class Constants_Mask24HourTime
 
 	/// <summary>
@@ -460,15 +460,15 @@ namespace SolnoVan
 		/// <summary>
 		/// gtMaskCenturySystemDefault
 		/// </summary>
-		public const System.Int16 gtMaskCenturySystemDefault = (System.Int16) (0);
+		public const System.Int16 gtMaskCenturySystemDefault = 0;
 		/// <summary>
 		/// gtMaskCenturyNone
 		/// </summary>
-		public const System.Int16 gtMaskCenturyNone = (System.Int16) (1);
+		public const System.Int16 gtMaskCenturyNone = 1;
 		/// <summary>
 		/// gtMaskCenturyFull
 		/// </summary>
-		public const System.Int16 gtMaskCenturyFull = (System.Int16) (2);
+		public const System.Int16 gtMaskCenturyFull = 2;
 	} // Class Constants_MaskCentury
 
 	/// <summary>
@@ -483,19 +483,19 @@ namespace SolnoVan
 		/// <summary>
 		/// solnoVanOrderSystemDefault
 		/// </summary>
-		public const System.Int16 solnoVanOrderSystemDefault = (System.Int16) (0);
+		public const System.Int16 solnoVanOrderSystemDefault = 0;
 		/// <summary>
 		/// solnoVanOrderMDY
 		/// </summary>
-		public const System.Int16 solnoVanOrderMDY = (System.Int16) (1);
+		public const System.Int16 solnoVanOrderMDY = 1;
 		/// <summary>
 		/// solnoVanOrderDMY
 		/// </summary>
-		public const System.Int16 solnoVanOrderDMY = (System.Int16) (2);
+		public const System.Int16 solnoVanOrderDMY = 2;
 		/// <summary>
 		/// solnoVanOrderYMD
 		/// </summary>
-		public const System.Int16 solnoVanOrderYMD = (System.Int16) (3);
+		public const System.Int16 solnoVanOrderYMD = 3;
 	} // Class Constants_MaskDateOrder
 
 	/// <summary>
@@ -510,19 +510,19 @@ namespace SolnoVan
 		/// <summary>
 		/// gtMaskShowTimeMarkerNone
 		/// </summary>
-		public const System.Int16 gtMaskShowTimeMarkerNone = (System.Int16) (0);
+		public const System.Int16 gtMaskShowTimeMarkerNone = 0;
 		/// <summary>
 		/// gtMaskShowTimeMarkerLeftOfTime
 		/// </summary>
-		public const System.Int16 gtMaskShowTimeMarkerLeftOfTime = (System.Int16) (1);
+		public const System.Int16 gtMaskShowTimeMarkerLeftOfTime = 1;
 		/// <summary>
 		/// gtMaskShowTimeMarkerRightOfTime
 		/// </summary>
-		public const System.Int16 gtMaskShowTimeMarkerRightOfTime = (System.Int16) (2);
+		public const System.Int16 gtMaskShowTimeMarkerRightOfTime = 2;
 		/// <summary>
 		/// gtMaskShowTimeMarkerSystemDefault
 		/// </summary>
-		public const System.Int16 gtMaskShowTimeMarkerSystemDefault = (System.Int16) (3);
+		public const System.Int16 gtMaskShowTimeMarkerSystemDefault = 3;
 	} // Class Constants_MaskShowTimeMarker
 
 	/// <summary>
@@ -537,15 +537,15 @@ namespace SolnoVan
 		/// <summary>
 		/// gtMaskTypeDate
 		/// </summary>
-		public const System.Int16 gtMaskTypeDate = (System.Int16) (0);
+		public const System.Int16 gtMaskTypeDate = 0;
 		/// <summary>
 		/// gtMaskTypeTime
 		/// </summary>
-		public const System.Int16 gtMaskTypeTime = (System.Int16) (1);
+		public const System.Int16 gtMaskTypeTime = 1;
 		/// <summary>
 		/// gtMaskTypeBoth
 		/// </summary>
-		public const System.Int16 gtMaskTypeBoth = (System.Int16) (2);
+		public const System.Int16 gtMaskTypeBoth = 2;
 	} // Class Constants_MaskType
 
 	/// <summary>
@@ -560,11 +560,11 @@ namespace SolnoVan
 		/// <summary>
 		/// gtMonthDirectionPrev
 		/// </summary>
-		public const System.Int16 gtMonthDirectionPrev = (System.Int16) (0);
+		public const System.Int16 gtMonthDirectionPrev = 0;
 		/// <summary>
 		/// gtMonthDirectionNext
 		/// </summary>
-		public const System.Int16 gtMonthDirectionNext = (System.Int16) (1);
+		public const System.Int16 gtMonthDirectionNext = 1;
 	} // Class Constants_MonthDirection
 
 	/// <summary>
@@ -579,11 +579,11 @@ namespace SolnoVan
 		/// <summary>
 		/// gtSpinDirectionUp
 		/// </summary>
-		public const System.Int16 gtSpinDirectionUp = (System.Int16) (1);
+		public const System.Int16 gtSpinDirectionUp = 1;
 		/// <summary>
 		/// gtSpinDirectionDown
 		/// </summary>
-		public const System.Int16 gtSpinDirectionDown = (System.Int16) (0);
+		public const System.Int16 gtSpinDirectionDown = 0;
 	} // Class Constants_SpinDirection
 
 	/// <summary>
@@ -598,31 +598,31 @@ namespace SolnoVan
 		/// <summary>
 		/// gtSpinIncrementDay
 		/// </summary>
-		public const System.Int16 gtSpinIncrementDay = (System.Int16) (0);
+		public const System.Int16 gtSpinIncrementDay = 0;
 		/// <summary>
 		/// gtSpinIncrementWeek
 		/// </summary>
-		public const System.Int16 gtSpinIncrementWeek = (System.Int16) (1);
+		public const System.Int16 gtSpinIncrementWeek = 1;
 		/// <summary>
 		/// gtSpinIncrementMonth
 		/// </summary>
-		public const System.Int16 gtSpinIncrementMonth = (System.Int16) (2);
+		public const System.Int16 gtSpinIncrementMonth = 2;
 		/// <summary>
 		/// gtSpinIncrementYear
 		/// </summary>
-		public const System.Int16 gtSpinIncrementYear = (System.Int16) (3);
+		public const System.Int16 gtSpinIncrementYear = 3;
 		/// <summary>
 		/// gtSpinIncrementSecond
 		/// </summary>
-		public const System.Int16 gtSpinIncrementSecond = (System.Int16) (4);
+		public const System.Int16 gtSpinIncrementSecond = 4;
 		/// <summary>
 		/// gtSpinIncrementMinute
 		/// </summary>
-		public const System.Int16 gtSpinIncrementMinute = (System.Int16) (5);
+		public const System.Int16 gtSpinIncrementMinute = 5;
 		/// <summary>
 		/// gtSpinIncrementHour
 		/// </summary>
-		public const System.Int16 gtSpinIncrementHour = (System.Int16) (6);
+		public const System.Int16 gtSpinIncrementHour = 6;
 	} // Class Constants_SpinIncrement
 
 	/// <summary>
@@ -637,23 +637,23 @@ namespace SolnoVan
 		/// <summary>
 		/// gtValidateTypeNone
 		/// </summary>
-		public const System.Int16 gtValidateTypeNone = (System.Int16) (0);
+		public const System.Int16 gtValidateTypeNone = 0;
 		/// <summary>
 		/// gtValidateTypeWithin
 		/// </summary>
-		public const System.Int16 gtValidateTypeWithin = (System.Int16) (1);
+		public const System.Int16 gtValidateTypeWithin = 1;
 		/// <summary>
 		/// gtValidateTypeOutside
 		/// </summary>
-		public const System.Int16 gtValidateTypeOutside = (System.Int16) (2);
+		public const System.Int16 gtValidateTypeOutside = 2;
 		/// <summary>
 		/// gtValidateTypeWeekday
 		/// </summary>
-		public const System.Int16 gtValidateTypeWeekday = (System.Int16) (3);
+		public const System.Int16 gtValidateTypeWeekday = 3;
 		/// <summary>
 		/// gtValidateTypeWeekend
 		/// </summary>
-		public const System.Int16 gtValidateTypeWeekend = (System.Int16) (4);
+		public const System.Int16 gtValidateTypeWeekend = 4;
 	} // Class Constants_ValidateType
 
 	/// <summary>
