@@ -15,7 +15,7 @@ namespace SolnoVan
 	//
 	//	Enum AlignmentConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum AlignmentConstants
 	{
 		/// <summary>
@@ -40,7 +40,7 @@ namespace SolnoVan
 	//
 	//	Enum AppearanceConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum AppearanceConstants
 	{
 		/// <summary>
@@ -60,7 +60,7 @@ namespace SolnoVan
 	//
 	//	Enum BorderStyleConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum BorderStyleConstants
 	{
 		/// <summary>
@@ -80,7 +80,7 @@ namespace SolnoVan
 	//
 	//	Enum CalCaptionAlignmentConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum CalCaptionAlignmentConstants
 	{
 		/// <summary>
@@ -105,7 +105,7 @@ namespace SolnoVan
 	//
 	//	Enum CalDayAlignmentConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum CalDayAlignmentConstants
 	{
 		/// <summary>
@@ -136,7 +136,7 @@ namespace SolnoVan
 	//
 	//	Enum CaretStyleConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum CaretStyleConstants
 	{
 		/// <summary>
@@ -662,7 +662,7 @@ namespace SolnoVan
 	//
 	//	Enum DirectionConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum DirectionConstants
 	{
 		/// <summary>
@@ -686,7 +686,7 @@ namespace SolnoVan
 	//
 	//	Enum DisplayAlignmentConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum DisplayAlignmentConstants
 	{
 		/// <summary>
@@ -712,7 +712,7 @@ namespace SolnoVan
 	//
 	//	Enum ErrorTypeConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum ErrorTypeConstants
 	{
 		/// <summary>
@@ -747,7 +747,7 @@ namespace SolnoVan
 	//
 	//	Enum Mask24HourTimeConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum Mask24HourTimeConstants
 	{
 		/// <summary>
@@ -767,7 +767,7 @@ namespace SolnoVan
 	//
 	//	Enum MaskCenturyConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum MaskCenturyConstants
 	{
 		/// <summary>
@@ -788,7 +788,7 @@ namespace SolnoVan
 	//
 	//	Enum MaskDateOrderConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum MaskDateOrderConstants
 	{
 		/// <summary>
@@ -808,7 +808,7 @@ namespace SolnoVan
 	//
 	//	Enum MaskShowTimeMarkerConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum MaskShowTimeMarkerConstants
 	{
 		/// <summary>
@@ -834,7 +834,7 @@ namespace SolnoVan
 	//
 	//	Enum MaskTypeConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum MaskTypeConstants
 	{
 		/// <summary>
@@ -854,7 +854,7 @@ namespace SolnoVan
 	//
 	//	Enum MousePointerConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum MousePointerConstants
 	{
 		/// <summary>
@@ -892,7 +892,7 @@ namespace SolnoVan
 	//
 	//	Enum SpinIncrementConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum SpinIncrementConstants
 	{
 		/// <summary>
@@ -920,7 +920,7 @@ namespace SolnoVan
 	//
 	//	Enum ValidateTypeConstants from library SolnoVan
 	//
-	[TypeLibType((short)16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public enum ValidateTypeConstants
 	{
 		/// <summary>
@@ -946,7 +946,7 @@ namespace SolnoVan
 	//
 	// Interface: _DSolnoVan
 	//
-	[ComImport, Guid("AB3877A9-B7B2-11CF-9097-444553540000"), InterfaceType((short)2), TypeLibType((short)16)]
+	[ComImport, Guid("AB3877A9-B7B2-11CF-9097-444553540000"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden)]
 	[DefaultMemberAttribute("_Text")]
 	public interface _DSolnoVan
 	{
@@ -1066,7 +1066,7 @@ namespace SolnoVan
 	// Interface: _DSolnoVanEvents
 	//
 	[ComImport]
-	[Guid("AB3877AA-B7B2-11CF-9097-444553540000"), InterfaceType((short)2)]
+	[Guid("AB3877AA-B7B2-11CF-9097-444553540000"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface _DSolnoVanEvents
 	{
 		/// <summary>
@@ -1921,7 +1921,7 @@ namespace SolnoVan
 	/// </summary>
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
-	[TypeLibType((short)34)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
 	[ComSourceInterfaces("SolnoVan._DSolnoVanEvents\0\0")]
 	[Guid("AB3877AB-B7B2-11CF-9097-444553540000")]
 	[DefaultMemberAttribute("_Text")]
