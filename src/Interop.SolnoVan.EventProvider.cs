@@ -23,7 +23,7 @@ namespace SolnoVan {
     /// </summary>
     private void Add(System.Action<_DSolnoVanEvents_SinkHelper> setDelegate) {
       lock (m_aEventSinkHelpers) {
-        if ((m_ConnectionPoint == null)) {
+        if (m_ConnectionPoint == null) {
           System.Guid iid = typeof(_DSolnoVanEvents).GUID;
           m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
         }
@@ -41,7 +41,7 @@ namespace SolnoVan {
     private void Remove(System.Delegate handler, System.Func<_DSolnoVanEvents_SinkHelper, System.Delegate> getDelegate) {
       lock (m_aEventSinkHelpers) {
         _DSolnoVanEvents_SinkHelper sink = m_aEventSinkHelpers.Find(s => (getDelegate(s) != null) && getDelegate(s).Equals(handler));
-        if ((sink == null)) {
+        if (sink == null) {
           return;
         }
         m_ConnectionPoint.Unadvise(sink.m_dwCookie);

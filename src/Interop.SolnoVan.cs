@@ -74,7 +74,7 @@ namespace SolnoVan {
     /// With no handler, Text is left as the component sent it.
     /// </summary>
     public void FormatCalCaption(System.DateTime DateValue, ref string Text) {
-      if ((m_FormatCalCaptionDelegate != null)) {
+      if (m_FormatCalCaptionDelegate != null) {
         m_FormatCalCaptionDelegate(DateValue, ref Text);
         return;
       }
@@ -85,42 +85,42 @@ namespace SolnoVan {
     /// handler, Valid is left as the component sent it.
     /// </summary>
     public void OnValidate(string Text, ref short Valid) {
-      if ((m_OnValidateDelegate != null)) {
+      if (m_OnValidateDelegate != null) {
         m_OnValidateDelegate(Text, ref Valid);
         return;
       }
     }
 
     public void CloseUp() {
-      if ((m_CloseUpDelegate != null)) {
+      if (m_CloseUpDelegate != null) {
         m_CloseUpDelegate();
         return;
       }
     }
 
     public void DropDown() {
-      if ((m_DropDownDelegate != null)) {
+      if (m_DropDownDelegate != null) {
         m_DropDownDelegate();
         return;
       }
     }
 
     public void CalClick() {
-      if ((m_CalClickDelegate != null)) {
+      if (m_CalClickDelegate != null) {
         m_CalClickDelegate();
         return;
       }
     }
 
     public void SpinClick(short Direction) {
-      if ((m_SpinClickDelegate != null)) {
+      if (m_SpinClickDelegate != null) {
         m_SpinClickDelegate(Direction);
         return;
       }
     }
 
     public void DataError(short ErrorType, string ErrorText) {
-      if ((m_DataErrorDelegate != null)) {
+      if (m_DataErrorDelegate != null) {
         m_DataErrorDelegate(ErrorType, ErrorText);
         return;
       }
@@ -131,7 +131,7 @@ namespace SolnoVan {
     /// to the component. With no handler, both are left unchanged.
     /// </summary>
     public void BeforeUpdate(ref object NewValue, ref bool Cancel) {
-      if ((m_BeforeUpdateDelegate != null)) {
+      if (m_BeforeUpdateDelegate != null) {
         m_BeforeUpdateDelegate(ref NewValue, ref Cancel);
         return;
       }
@@ -142,14 +142,14 @@ namespace SolnoVan {
     /// and are left unchanged when no handler is set.
     /// </summary>
     public void DataRead(ref object NewValue, ref bool DataChanged) {
-      if ((m_DataReadDelegate != null)) {
+      if (m_DataReadDelegate != null) {
         m_DataReadDelegate(ref NewValue, ref DataChanged);
         return;
       }
     }
 
     public void InvalidChar(string Char, short Position) {
-      if ((m_InvalidCharDelegate != null)) {
+      if (m_InvalidCharDelegate != null) {
         m_InvalidCharDelegate(Char, Position);
         return;
       }
@@ -160,14 +160,14 @@ namespace SolnoVan {
     /// only.
     /// </summary>
     public void StatusBarUpdate(bool Restore, ref string DisplayText, ref bool Cancel) {
-      if ((m_StatusBarUpdateDelegate != null)) {
+      if (m_StatusBarUpdateDelegate != null) {
         m_StatusBarUpdateDelegate(Restore, ref DisplayText, ref Cancel);
         return;
       }
     }
 
     public void Change() {
-      if ((m_ChangeDelegate != null)) {
+      if (m_ChangeDelegate != null) {
         m_ChangeDelegate();
         return;
       }
@@ -178,21 +178,21 @@ namespace SolnoVan {
     /// handler, Cancel is left unchanged.
     /// </summary>
     public void BeforeLostFocus(ref bool Cancel) {
-      if ((m_BeforeLostFocusDelegate != null)) {
+      if (m_BeforeLostFocusDelegate != null) {
         m_BeforeLostFocusDelegate(ref Cancel);
         return;
       }
     }
 
     public void AfterUpdate() {
-      if ((m_AfterUpdateDelegate != null)) {
+      if (m_AfterUpdateDelegate != null) {
         m_AfterUpdateDelegate();
         return;
       }
     }
 
     public void EllipsesClick() {
-      if ((m_EllipsesClickDelegate != null)) {
+      if (m_EllipsesClickDelegate != null) {
         m_EllipsesClickDelegate();
         return;
       }
@@ -203,35 +203,35 @@ namespace SolnoVan {
     /// handler, Cancel is left unchanged.
     /// </summary>
     public void ToolTipBegin(ref bool Cancel) {
-      if ((m_ToolTipBeginDelegate != null)) {
+      if (m_ToolTipBeginDelegate != null) {
         m_ToolTipBeginDelegate(ref Cancel);
         return;
       }
     }
 
     public void ToolTipEnd() {
-      if ((m_ToolTipEndDelegate != null)) {
+      if (m_ToolTipEndDelegate != null) {
         m_ToolTipEndDelegate();
         return;
       }
     }
 
     public void MouseUp(short Button, short Shift, int X, int Y) {
-      if ((m_MouseUpDelegate != null)) {
+      if (m_MouseUpDelegate != null) {
         m_MouseUpDelegate(Button, Shift, X, Y);
         return;
       }
     }
 
     public void MouseMove(short Button, short Shift, int X, int Y) {
-      if ((m_MouseMoveDelegate != null)) {
+      if (m_MouseMoveDelegate != null) {
         m_MouseMoveDelegate(Button, Shift, X, Y);
         return;
       }
     }
 
     public void MouseDown(short Button, short Shift, int X, int Y) {
-      if ((m_MouseDownDelegate != null)) {
+      if (m_MouseDownDelegate != null) {
         m_MouseDownDelegate(Button, Shift, X, Y);
         return;
       }
@@ -241,7 +241,7 @@ namespace SolnoVan {
     /// KeyCode is passed by reference, so the handler can replace it. Shift is passed in only.
     /// </summary>
     public void KeyUp(ref short KeyCode, short Shift) {
-      if ((m_KeyUpDelegate != null)) {
+      if (m_KeyUpDelegate != null) {
         m_KeyUpDelegate(ref KeyCode, Shift);
         return;
       }
@@ -251,14 +251,14 @@ namespace SolnoVan {
     /// KeyAscii is passed by reference, so the handler can replace it.
     /// </summary>
     public void KeyPress(ref short KeyAscii) {
-      if ((m_KeyPressDelegate != null)) {
+      if (m_KeyPressDelegate != null) {
         m_KeyPressDelegate(ref KeyAscii);
         return;
       }
     }
 
     public void KeyDown(ref short KeyCode, short Shift) {
-      if ((m_KeyDownDelegate != null)) {
+      if (m_KeyDownDelegate != null) {
         m_KeyDownDelegate(ref KeyCode, Shift);
         return;
       }
@@ -269,21 +269,21 @@ namespace SolnoVan {
     /// other error fields are passed in only.
     /// </summary>
     public void Error(short Number, ref string Description, int sCode, string Source, string HelpFile, int HelpContext, ref bool CancelDisplay) {
-      if ((m_ErrorDelegate != null)) {
+      if (m_ErrorDelegate != null) {
         m_ErrorDelegate(Number, ref Description, sCode, Source, HelpFile, HelpContext, ref CancelDisplay);
         return;
       }
     }
 
     public void DblClick() {
-      if ((m_DblClickDelegate != null)) {
+      if (m_DblClickDelegate != null) {
         m_DblClickDelegate();
         return;
       }
     }
 
     public void Click() {
-      if ((m_ClickDelegate != null)) {
+      if (m_ClickDelegate != null) {
         m_ClickDelegate();
         return;
       }
